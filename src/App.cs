@@ -9,10 +9,11 @@ public static class App
 	{
 		Form form = new Form ();
 		form.Text = "JsdLoader";
-		form.Controls.Add (new View (model));
+		View view = new View (model);
+		form.Controls.Add (view);
 		using (Timer timer = new Timer ()) {
 			timer.Interval = 15;
-			timer.Tick += delegate { form.Controls [0].Invalidate (); };
+			timer.Tick += delegate { view.Invalidate (); };
 			timer.Start ();
 			Application.Run (form);
 		}
