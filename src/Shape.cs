@@ -137,14 +137,14 @@ public sealed class Shape : Model
 						GL.glVertex3f(x*2+2f+xShift*(10), l*2.5f-0f*l -1.24f +shift, y*2-1f+yShift*(10));
 						
 						//front
-						GL.glNormal3f(2, 0, 0);
+						GL.glNormal3f(1, 0, 0);
 						GL.glVertex3f(x*2+2f+xShift*(10), l*2.5f-0f*l -1.24f +shift, y*2-1f+yShift*(10));
 						GL.glVertex3f(x*2+2f+xShift*(10), l*2.5f-0f*l +1.24f +shift, y*2-1f+yShift*(10));
 						GL.glVertex3f(x*2+2f+xShift*(10), l*2.5f-0f*l +1.24f +shift, y*2+1f+yShift*(10));
 						GL.glVertex3f(x*2+2f+xShift*(10), l*2.5f-0f*l -1.24f +shift, y*2+1f+yShift*(10));
 						
 						//back
-						GL.glNormal3f(-2, 0, 0);
+						GL.glNormal3f(-1, 0, 0);
 						GL.glVertex3f(x*2-0f+xShift*(10), l*2.5f-0f*l -1.24f +shift, y*2-1f+yShift*(10));
 						GL.glVertex3f(x*2-0f+xShift*(10), l*2.5f-0f*l -1.24f +shift, y*2+1f+yShift*(10));
 						GL.glVertex3f(x*2-0f+xShift*(10), l*2.5f-0f*l +1.24f +shift, y*2+1f+yShift*(10));
