@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using CsGL.OpenGL;
 using System;
 using System.Drawing.Imaging;
+using System.Windows.Forms;
 namespace JsdLoader
 {
 public sealed class Shape : Model
@@ -52,16 +53,16 @@ public sealed class Shape : Model
 		base.ProcessInput ();
 		
 		// Each call while a key is held turns the view by half a degree.
-		if (KeyState [38]) { // up
+		if (KeyState [(int) Keys.Up]) {
 			xrot -= 0.5f;
 		}
-		if (KeyState [40]) { // down
+		if (KeyState [(int) Keys.Down]) {
 			xrot += 0.5f;
 		}
-		if (KeyState [37]) { // left
+		if (KeyState [(int) Keys.Left]) {
 			yrot -= 0.5f;
 		}
-		if (KeyState [39]) { // right
+		if (KeyState [(int) Keys.Right]) {
 			yrot += 0.5f;
 		}
 	}

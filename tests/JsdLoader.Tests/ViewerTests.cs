@@ -78,9 +78,9 @@ public class ViewerTests
 	{
 		Shape shape = new Shape ();
 		List<int[]> shots = Show (shape,
-			delegate { shape.KeyState [39] = true; },
+			delegate { shape.KeyState [(int) Keys.Right] = true; },
 			delegate { },
-			delegate { shape.KeyState [39] = false; },
+			delegate { shape.KeyState [(int) Keys.Right] = false; },
 			delegate { });
 		Assert.NotEqual (shots [1], shots [2]);
 		Assert.Equal (shots [3], shots [4]);
